@@ -12,7 +12,7 @@ public partial class Admin_CourceManage : System.Web.UI.Page
     protected void Page_Load(object sender, EventArgs e)
     {
         //调用前端pageLoad()
-        ScriptManager.RegisterClientScriptBlock(Page, GetType(), "pageload", "pageload()", true);
+        ScriptManager.RegisterClientScriptBlock(Page, GetType(), "pageload", "pageload();", true);
 
         if (Session["type"] == null)
         {
@@ -51,8 +51,9 @@ public partial class Admin_CourceManage : System.Web.UI.Page
             string fileName = upLoadNewImage.FileName;
             //获取文件后缀名（含.）
             string houzhui = Path.GetExtension(fileName);
-            upLoadNewImage.SaveAs("/Images/CourseImages/123" + txtCourseID.Text + houzhui);
+            upLoadNewImage.SaveAs(Server.MapPath("~/Images/CourseImages/" + txtCourseID.Text + houzhui));
         }
+        new DataSetTableAdapters.CourseTableAdapter().Insert(txtCourseID.Text, txtCourseName.Text, Convert.ToDouble(txtCredit.Text), txtTime.Text, ddlNewType.Text, ddlNewCollege.SelectedItem.Value, ddlNewCollege.SelectedItem.Text, "Images/CourseImages/" + txtCourseID.Text, null, ddlNewMajor.SelectedItem.Value, ddlNewMajor.SelectedItem.Text);
 
         //调用前端msg()弹出框
         ScriptManager.RegisterClientScriptBlock(Page, GetType(), "msg", "msg('添加成功！')", true);
@@ -67,6 +68,7 @@ public partial class Admin_CourceManage : System.Web.UI.Page
         //利用透传参数找到真正的那条数据
         DataTable courseDataTable = courseTableAdapter.GetDataByCourseID(index);
         DataRow courseRow = courseDataTable.Rows[0];
+        ddlEditCollege.SelectedValue = courseRow["C_id"].ToString();
 
         //调用前端showEdit()
         ScriptManager.RegisterClientScriptBlock(Page, GetType(), "showEdit", "showEdit('"+ HttpUtility.JavaScriptStringEncode(courseRow["Course_id"].ToString()) + "' , '"+ HttpUtility.JavaScriptStringEncode(courseRow["Course_name"].ToString()) +"' , '"+ HttpUtility.JavaScriptStringEncode(courseRow["Credit"].ToString()) +"' , '"+ HttpUtility.JavaScriptStringEncode(courseRow["Time"].ToString()) +"' , '"+ HttpUtility.JavaScriptStringEncode(courseRow["C_id"].ToString()) +"' , '"+ HttpUtility.JavaScriptStringEncode(courseRow["M_id"].ToString()) +"' , '"+ HttpUtility.JavaScriptStringEncode(courseRow["Category"].ToString()) +"')", true);
@@ -79,7 +81,7 @@ public partial class Admin_CourceManage : System.Web.UI.Page
         //更多字段的编辑
         try
         {
-            courseTableAdapter.Update(txtEditCourseName.Text, Convert.ToDouble(txtEditCredit.Text), txtEditTime.Text, ddlEditType.Text, ddlEditCollege.SelectedItem.Value, ddlEditCollege.SelectedItem.Text, "Images/CourseImages/" + txtCourseID.Text, null, ddlEditMajor.SelectedItem.Value, ddlEditMajor.SelectedItem.Text, txtEditCourseID.Text);
+            courseTableAdapter.Update(txtEditCourseName.Text, Convert.ToDouble(txtEditCredit.Text), txtEditTime.Text, ddlEditType.Text, ddlEditCollege.SelectedItem.Value, ddlEditCollege.SelectedItem.Text, "Images/CourseImages/" + txtEditCourseID.Text, null, ddlEditMajor.SelectedItem.Value, ddlEditMajor.SelectedItem.Text, txtEditCourseID.Text);
         }
         catch (Exception)
         {
