@@ -1,3 +1,3 @@
-<%-- Stand-in for the school's sign-in: signs the visitor in as an administrator. --%>
+<%-- Stand-in for the school's sign-in. --%>
 <%@ Page Language="C#" %>
 <% Session["type"] = "admin"; Response.Redirect("/Admin/CourceManage.aspx"); %>
