@@ -40,7 +40,7 @@ def test_edit_course():
     html = browse('btnEdit')
     assert "showEdit('%s' , '阅读' , '2' , '' , '2' , '21' , '必修')" % COURSE in html
     assert "msg('修改成功！')" in post(html, hbtnEdit='', txtEditCourseID=COURSE, txtEditCourseName='写作', txtEditCredit='2')
-    assert re.search('<td>写作</td>.*<td>Images/CourseImages/%s<' % COURSE, browse())
+    assert re.search('<td>写作</td>.*<td>Images/CourseImages/%s.png<' % COURSE, browse())
     assert "msg('修改失败！')" in post(html, hbtnEdit='', txtEditCredit='两')
 
 

@@ -51,9 +51,10 @@ public partial class Admin_CourceManage : System.Web.UI.Page
             string fileName = upLoadNewImage.FileName;
             //获取文件后缀名（含.）
             string houzhui = Path.GetExtension(fileName);
-            upLoadNewImage.SaveAs(Server.MapPath("~/Images/CourseImages/" + txtCourseID.Text + houzhui));
+            if (".png.jpg.jpeg.gif".Contains(houzhui.ToLower()))
+                upLoadNewImage.SaveAs(Server.MapPath("~/Images/CourseImages/" + Path.GetFileName(txtCourseID.Text) + houzhui));
         }
-        new DataSetTableAdapters.CourseTableAdapter().Insert(txtCourseID.Text, txtCourseName.Text, Convert.ToDouble(txtCredit.Text), txtTime.Text, ddlNewType.Text, ddlNewCollege.SelectedItem.Value, ddlNewCollege.SelectedItem.Text, "Images/CourseImages/" + txtCourseID.Text, null, ddlNewMajor.SelectedItem.Value, ddlNewMajor.SelectedItem.Text);
+        new DataSetTableAdapters.CourseTableAdapter().Insert(txtCourseID.Text, txtCourseName.Text, Convert.ToDouble(txtCredit.Text), txtTime.Text, ddlNewType.Text, ddlNewCollege.SelectedItem.Value, ddlNewCollege.SelectedItem.Text, "Images/CourseImages/" + txtCourseID.Text + Path.GetExtension(upLoadNewImage.FileName), null, ddlNewMajor.SelectedItem.Value, ddlNewMajor.SelectedItem.Text);
 
         //调用前端msg()弹出框
         ScriptManager.RegisterClientScriptBlock(Page, GetType(), "msg", "msg('添加成功！')", true);
@@ -81,7 +82,7 @@ public partial class Admin_CourceManage : System.Web.UI.Page
         //更多字段的编辑
         try
         {
-            courseTableAdapter.Update(txtEditCourseName.Text, Convert.ToDouble(txtEditCredit.Text), txtEditTime.Text, ddlEditType.Text, ddlEditCollege.SelectedItem.Value, ddlEditCollege.SelectedItem.Text, "Images/CourseImages/" + txtEditCourseID.Text, null, ddlEditMajor.SelectedItem.Value, ddlEditMajor.SelectedItem.Text, txtEditCourseID.Text);
+            courseTableAdapter.Update(txtEditCourseName.Text, Convert.ToDouble(txtEditCredit.Text), txtEditTime.Text, ddlEditType.Text, ddlEditCollege.SelectedItem.Value, ddlEditCollege.SelectedItem.Text, courseTableAdapter.GetDataByCourseID(txtEditCourseID.Text).Rows[0]["Image"], null, ddlEditMajor.SelectedItem.Value, ddlEditMajor.SelectedItem.Text, txtEditCourseID.Text);
         }
         catch (Exception)
         {
