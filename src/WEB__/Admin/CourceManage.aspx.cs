@@ -34,12 +34,12 @@ public partial class Admin_CourceManage : System.Web.UI.Page
     protected void btnDelete_Command(object sender, CommandEventArgs e)  //点击删除命令触发的code
     {
         //获取点击的真正的数组id（不是页面的id）
-        string index = e.CommandArgument.ToString();
+        string id = e.CommandArgument.ToString();
 
         DataSetTableAdapters.CourseTableAdapter courseTableAdapter = new DataSetTableAdapters.CourseTableAdapter();
 
         //删除真正的那条数据
-        courseTableAdapter.Delete(index);
+        courseTableAdapter.Delete(id);
         gvCourse.DataBind();
     }
     protected void hbtnNewCourse_Click(object sender, EventArgs e)  //课程图片上传(新增课程按钮后台)
@@ -62,12 +62,12 @@ public partial class Admin_CourceManage : System.Web.UI.Page
     protected void btnEdit_Command(object sender, CommandEventArgs e)//点击修改(进入修改模块)
     {
         //获取点击的真正的数组id（不是页面列表的id）
-        string index =  e.CommandArgument.ToString();
+        string id =  e.CommandArgument.ToString();
 
         DataSetTableAdapters.CourseTableAdapter courseTableAdapter = new DataSetTableAdapters.CourseTableAdapter();
 
         //利用透传参数找到真正的那条数据
-        DataTable courseDataTable = courseTableAdapter.GetDataByCourseID(index);
+        DataTable courseDataTable = courseTableAdapter.GetDataByCourseID(id);
         DataRow courseRow = courseDataTable.Rows[0];
         ddlEditCollege.SelectedValue = courseRow["C_id"].ToString();
 
