@@ -44,17 +44,17 @@ public partial class Admin_CourceManage : System.Web.UI.Page
     }
     protected void hbtnNewCourse_Click(object sender, EventArgs e)  //课程图片上传(新增课程按钮后台)
     {
+        //获取文件名
+        string fileName = upLoadNewImage.FileName;
+        //获取文件后缀名（含.）
+        string houzhui = Path.GetExtension(fileName);
         //保存上传的文件到指定的文件
         if (upLoadNewImage.HasFile)
         {
-            //获取文件名
-            string fileName = upLoadNewImage.FileName;
-            //获取文件后缀名（含.）
-            string houzhui = Path.GetExtension(fileName);
             if (".png.jpg.jpeg.gif".Contains(houzhui.ToLower()))
                 upLoadNewImage.SaveAs(Server.MapPath("~/Images/CourseImages/" + Path.GetFileName(txtCourseID.Text) + houzhui));
         }
-        new DataSetTableAdapters.CourseTableAdapter().Insert(txtCourseID.Text, txtCourseName.Text, Convert.ToDouble(txtCredit.Text), txtTime.Text, ddlNewType.Text, ddlNewCollege.SelectedItem.Value, ddlNewCollege.SelectedItem.Text, "Images/CourseImages/" + txtCourseID.Text + Path.GetExtension(upLoadNewImage.FileName), null, ddlNewMajor.SelectedItem.Value, ddlNewMajor.SelectedItem.Text);
+        new DataSetTableAdapters.CourseTableAdapter().Insert(txtCourseID.Text, txtCourseName.Text, Convert.ToDouble(txtCredit.Text), txtTime.Text, ddlNewType.Text, ddlNewCollege.SelectedItem.Value, ddlNewCollege.SelectedItem.Text, "Images/CourseImages/" + txtCourseID.Text + houzhui, null, ddlNewMajor.SelectedItem.Value, ddlNewMajor.SelectedItem.Text);
 
         //调用前端msg()弹出框
         ScriptManager.RegisterClientScriptBlock(Page, GetType(), "msg", "msg('添加成功！')", true);
